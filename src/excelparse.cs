@@ -29,7 +29,7 @@ namespace excelparse
         {
             // Opens the workbook from the stored path on every call. The path must be set through
             // SetPathFile first, because the default is an empty string.
-            XLWorkbook excellbook = new XLWorkbook(PatchFile);
+            using XLWorkbook excellbook = new XLWorkbook(PatchFile);
             var worksheet = excellbook.Worksheet("Net");
             String sn=name;
             // The serial number is copied out before name is cleared, because name then becomes
