@@ -10,14 +10,14 @@ namespace excelparse
         /// </summary>
         public static void SetPathFile(String Patch)
         {
-            PatchFile = Patch;
+            PathFile = Patch;
         }
         /// <summary>
         /// Получить путь к файлу excell
         /// </summary>
         public static String GetPathFile()
         {
-            return PatchFile;
+            return PathFile;
         }
         /// <summary>
         /// Поиск ID по серийном номеру.
@@ -29,7 +29,7 @@ namespace excelparse
         {
             // Opens the workbook from the stored path on every call. The path must be set through
             // SetPathFile first, because the default is an empty string.
-            using XLWorkbook excellbook = new XLWorkbook(PatchFile);
+            using XLWorkbook excellbook = new XLWorkbook(PathFile);
             var worksheet = excellbook.Worksheet("Net");
             String sn=name;
             // The serial number is copied out before name is cleared, because name then becomes
@@ -73,7 +73,7 @@ namespace excelparse
             return 0;
         }
         
-        static String PatchFile = "";
+        static String PathFile = "";
         static int MaxRow = 4430;        //Максимальное количество строк   
         static int FirstRow = 5;        //С какой строки начинать чтение
         static int IDColumn = 1;        //Столбец ID
