@@ -51,7 +51,7 @@ namespace excelparse
                     {
                         name = worksheet.Cell(i, IDColumn).Value.ToString();
                         // If no row matches, parity is left as the caller passed it.
-                        switch (worksheet.Cell(i, TypeMeter).Value.ToString())
+                        switch (worksheet.Cell(i, TypeMeterColumn).Value.ToString())
                         {
                             case "208":
                                 parity = 0;
@@ -78,6 +78,6 @@ namespace excelparse
         static int FirstRow = 5;        //С какой строки начинать чтение
         static int IDColumn = 1;        //Столбец ID
         static int SerialNumbColumn = 2;        //Столбец Serial number
-        static int TypeMeter = 3;
+        static int TypeMeterColumn = 3;
     }
 }
